@@ -1,0 +1,140 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class StoreCharacter : MonoBehaviour {
+
+	public GameObject[] Powersone;
+	public GameObject[] Powerstwo;
+	public GameObject[] Powersthree;
+	public GameObject[] Powersfour;
+	public GameObject LevelUprade;
+	public GameObject InsufficientGerm;
+	/// <summary>
+	/// The counters start at zero whenever this component loads, while the coin balance persists in
+	/// PlayerPrefs.
+	/// </summary>
+	int count1, count2, count3, count4;
+	public GameObject StorePanel;
+	public GameObject[] THREEfirst, THREEtwo,THREEthree;
+	public Text Coins;
+
+
+
+	// Use this for initialization
+	void Start () {
+	
+		Debug.Log(PlayerPrefs.GetInt("coins"));
+
+	}
+	void Update(){
+		// Read every frame, so the label shows each button's deduction without an explicit
+		// refresh.
+		Coins.text = PlayerPrefs.GetInt("coins")+string.Empty;
+	}
+	void offLevelUprade(){
+		LevelUprade.SetActive (false);
+	}
+	void InsufficientGermOff(){
+		InsufficientGerm.SetActive (false);
+	}
+	public void ButtonOne(){
+		// Needs strictly more than 250, so a balance of exactly 250 shows the not-enough-coins
+		// notice; 251 coins upgrades and leaves 1.
+		if(PlayerPrefs.GetInt("coins") > 250){
+			count1++;
+			if(count1 == 1){
+				Powersone[0].SetActive(false);
+			}
+
+			PlayerPrefs.SetInt ("coins", PlayerPrefs.GetInt ("coins")-250);
+			LevelUprade.SetActive (true);
+			// Invoke looks the method up by name, so renaming offLevelUprade stops the notice
+			// hiding after two seconds without a compile error.
+			Invoke ("offLevelUprade", 2f);
+		}
+		else{
+			InsufficientGerm.SetActive (true);
+			Invoke ("InsufficientGermOff", 2f);
+		}
+	}
+	public void Buttontwo(){
+		if(PlayerPrefs.GetInt("coins") > 250){
+			count2++;
+			if(count2 == 1){
+				Powerstwo[0].SetActive(true);
+			}
+			else if(count2 == 2){
+				Powerstwo[1].SetActive(true);
+			}
+			else if(count2 == 3){
+				Powerstwo[2].SetActive(true);
+				THREEfirst[0].SetActive(true);
+			}
+			else if(count2 == 4){
+				Powerstwo[0].SetActive(true);
+				THREEfirst[1].SetActive(true);
+			}
+			PlayerPrefs.SetInt ("coins", PlayerPrefs.GetInt ("coins")-250);
+			LevelUprade.SetActive (true);
+			Invoke ("offLevelUprade", 2f);
+		}
+		else{
+			InsufficientGerm.SetActive (true);
+			Invoke ("InsufficientGermOff", 2f);
+		}
+
+	}
+
+	public void Buttonthree(){
+		if(PlayerPrefs.GetInt("coins") > 250){
+			count3++;
+			if(count3 == 1){
+				Powersthree[0].SetActive(true);
+			}
+			else if(count3 == 2){
+				Powersthree[1].SetActive(true);
+			}
+			else if(count3 == 3){
+				Powersthree[2].SetActive(true);
+				THREEtwo[0].SetActive(true);
+			}
+			else if(count3 == 4){
+				THREEtwo[1].SetActive(true);
+				Powersthree[0].SetActive(true);
+			}
+			PlayerPrefs.SetInt ("coins", PlayerPrefs.GetInt ("coins")-250);
+		}
+		else{
+			InsufficientGerm.SetActive (true);
+			Invoke ("InsufficientGermOff", 2f);
+		}
+	}
+	public void Buttonfour(){
+		if(PlayerPrefs.GetInt("coins") > 250){
+			count4++;
+			if(count4 == 1){
+				Powersfour[0].SetActive(true);
+			}
+			else if(count4 == 2){
+				Powersfour[1].SetActive(true);
+			}
+			else if(count4 == 3){
+				Powersfour[2].SetActive(true);
+			}
+			else if(count4 == 4){
+				Powersfour[0].SetActive(true);
+			}
+			PlayerPrefs.SetInt ("coins", PlayerPrefs.GetInt ("coins")-250);
+			LevelUprade.SetActive (true);
+			Invoke ("offLevelUprade", 2f);
+		}
+		else{
+			InsufficientGerm.SetActive (true);
+			Invoke ("InsufficientGermOff", 2f);
+		}
+	}
+
+	public void PressStore(){
+		StorePanel.SetActive (true);	
+	}
+}
