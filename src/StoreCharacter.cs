@@ -38,9 +38,9 @@ public class StoreCharacter : MonoBehaviour {
 		InsufficientGerm.SetActive (false);
 	}
 	public void ButtonOne(){
-		// Needs strictly more than 250, so a balance of exactly 250 shows the not-enough-coins
-		// notice; 251 coins upgrades and leaves 1.
-		if(PlayerPrefs.GetInt("coins") > 250){
+		// Needs at least 250, so a balance of exactly 250 upgrades and leaves 0; 249 coins
+		// shows the not-enough-coins notice.
+		if(PlayerPrefs.GetInt("coins") >= 250){
 			count1++;
 			if(count1 == 1){
 				Powersone[0].SetActive(false);
@@ -58,7 +58,7 @@ public class StoreCharacter : MonoBehaviour {
 		}
 	}
 	public void Buttontwo(){
-		if(PlayerPrefs.GetInt("coins") > 250){
+		if(PlayerPrefs.GetInt("coins") >= 250){
 			count2++;
 			if(count2 == 1){
 				Powerstwo[0].SetActive(true);
@@ -86,7 +86,7 @@ public class StoreCharacter : MonoBehaviour {
 	}
 
 	public void Buttonthree(){
-		if(PlayerPrefs.GetInt("coins") > 250){
+		if(PlayerPrefs.GetInt("coins") >= 250){
 			count3++;
 			if(count3 == 1){
 				Powersthree[0].SetActive(true);
@@ -110,7 +110,7 @@ public class StoreCharacter : MonoBehaviour {
 		}
 	}
 	public void Buttonfour(){
-		if(PlayerPrefs.GetInt("coins") > 250){
+		if(PlayerPrefs.GetInt("coins") >= 250){
 			count4++;
 			if(count4 == 1){
 				Powersfour[0].SetActive(true);
