@@ -16,7 +16,7 @@ public static class Program {
 	}
 	public static StoreCharacter Scene(){
 		StoreCharacter store = new StoreCharacter();
-		store.Powersone = new GameObject[] { new GameObject() };
+		store.Powersone = Hidden(1);
 		store.Powerstwo = Hidden(3);
 		store.Powersthree = Hidden(3);
 		store.Powersfour = Hidden(3);

@@ -10,7 +10,7 @@ public class StoreCharacter : MonoBehaviour {
 	public GameObject LevelUprade;
 	public GameObject InsufficientGerm;
 	/// <summary>
-	/// The counters start at zero whenever this component loads, while the coin balance persists in
+	/// The counters, like the coin balance, persist in
 	/// PlayerPrefs.
 	/// </summary>
 	int count1, count2, count3, count4;
@@ -22,7 +22,20 @@ public class StoreCharacter : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		count1 = PlayerPrefs.GetInt("count1");
+		count2 = PlayerPrefs.GetInt("count2");
+		count3 = PlayerPrefs.GetInt("count3");
+		count4 = PlayerPrefs.GetInt("count4");
+		Powersone[0].SetActive(count1 > 0);
+		for(int i = 0; i < 3; i++){
+			Powerstwo[i].SetActive(count2 > i);
+			Powersthree[i].SetActive(count3 > i);
+			Powersfour[i].SetActive(count4 > i);
+		}
+		for(int i = 0; i < 2; i++){
+			THREEfirst[i].SetActive(count2 > i + 2);
+			THREEtwo[i].SetActive(count3 > i + 2);
+		}
 		Debug.Log(PlayerPrefs.GetInt("coins"));
 
 	}
@@ -38,12 +51,15 @@ public class StoreCharacter : MonoBehaviour {
 		InsufficientGerm.SetActive (false);
 	}
 	public void ButtonOne(){
+		if(count1 >= 1){
+			return;
+		}
 		// Needs at least 250, so a balance of exactly 250 upgrades and leaves 0; 249 coins
 		// shows the not-enough-coins notice.
 		if(PlayerPrefs.GetInt("coins") >= 250){
-			count1++;
+			PlayerPrefs.SetInt ("count1", ++count1);
 			if(count1 == 1){
-				Powersone[0].SetActive(false);
+				Powersone[0].SetActive(true);
 			}
 
 			PlayerPrefs.SetInt ("coins", PlayerPrefs.GetInt ("coins")-250);
@@ -58,8 +74,11 @@ public class StoreCharacter : MonoBehaviour {
 		}
 	}
 	public void Buttontwo(){
+		if(count2 >= 4){
+			return;
+		}
 		if(PlayerPrefs.GetInt("coins") >= 250){
-			count2++;
+			PlayerPrefs.SetInt ("count2", ++count2);
 			if(count2 == 1){
 				Powerstwo[0].SetActive(true);
 			}
@@ -86,8 +105,11 @@ public class StoreCharacter : MonoBehaviour {
 	}
 
 	public void Buttonthree(){
+		if(count3 >= 4){
+			return;
+		}
 		if(PlayerPrefs.GetInt("coins") >= 250){
-			count3++;
+			PlayerPrefs.SetInt ("count3", ++count3);
 			if(count3 == 1){
 				Powersthree[0].SetActive(true);
 			}
@@ -103,6 +125,8 @@ public class StoreCharacter : MonoBehaviour {
 				Powersthree[0].SetActive(true);
 			}
 			PlayerPrefs.SetInt ("coins", PlayerPrefs.GetInt ("coins")-250);
+			LevelUprade.SetActive (true);
+			Invoke ("offLevelUprade", 2f);
 		}
 		else{
 			InsufficientGerm.SetActive (true);
@@ -110,8 +134,11 @@ public class StoreCharacter : MonoBehaviour {
 		}
 	}
 	public void Buttonfour(){
+		if(count4 >= 4){
+			return;
+		}
 		if(PlayerPrefs.GetInt("coins") >= 250){
-			count4++;
+			PlayerPrefs.SetInt ("count4", ++count4);
 			if(count4 == 1){
 				Powersfour[0].SetActive(true);
 			}

@@ -22,7 +22,7 @@ public class StoreCharacterTests {
 		store.ButtonOne();
 		store.SendMessage("Update");
 		Assert.Equal("0", store.Coins.text);
-		Assert.False(store.Powersone[0].activeSelf);
+		Assert.True(store.Powersone[0].activeSelf);
 		Assert.True(store.LevelUprade.activeSelf);
 		Thread.Sleep(2500);
 		Assert.False(store.LevelUprade.activeSelf);
@@ -33,22 +33,27 @@ public class StoreCharacterTests {
 		StoreCharacter store = Scene(249);
 		store.ButtonOne();
 		Assert.Equal(249, PlayerPrefs.GetInt("coins"));
-		Assert.True(store.Powersone[0].activeSelf);
+		Assert.False(store.Powersone[0].activeSelf);
 		Assert.True(store.InsufficientGerm.activeSelf);
 		Thread.Sleep(2500);
 		Assert.False(store.InsufficientGerm.activeSelf);
 	}
 
 	[Fact]
-	public void FourPressesTurnOnEveryLevel(){
-		StoreCharacter store = Scene(3000);
-		for(int press = 0; press < 4; press++){
+	public void EveryLevelIsBoughtOnceAndStaysOnAfterReload(){
+		StoreCharacter store = Scene(3250);
+		for(int press = 0; press < 5; press++){
+			store.ButtonOne();
 			store.Buttontwo();
 			store.Buttonthree();
 			store.Buttonfour();
 		}
 		Assert.Equal(0, PlayerPrefs.GetInt("coins"));
-		GameObject[][] levels = { store.Powerstwo, store.Powersthree, store.Powersfour, store.THREEfirst, store.THREEtwo };
-		Assert.All(levels.SelectMany(level => level), level => Assert.True(level.activeSelf));
+		StoreCharacter reloaded = Program.Scene();
+		reloaded.SendMessage("Start");
+		foreach(StoreCharacter shown in new[] { store, reloaded }){
+			GameObject[][] levels = { shown.Powersone, shown.Powerstwo, shown.Powersthree, shown.Powersfour, shown.THREEfirst, shown.THREEtwo };
+			Assert.All(levels.SelectMany(level => level), level => Assert.True(level.activeSelf));
+		}
 	}
 }
